@@ -12,9 +12,7 @@ public class PurchaseTests {
 		Assert.Equal(1, profile.levelProgress[1][0]);
 		Assert.Equal(new[] { 200, 50, 50, 4 }, Scene.Goods(profile));
 		Assert.Contains("levelProgress1_0=1", Scene.Saved());
-		Assert.Contains("goldenRabbit=200", Scene.Saved());
-		Assert.Equal(new[] { "?money=10" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("goldenRabbit=200", 10, bought);
 	}
 
 	[Fact]
@@ -23,9 +21,7 @@ public class PurchaseTests {
 		Scene.PayFor("UnlockSnowfield");
 		Assert.Equal(1, profile.levelProgress[0][1]);
 		Assert.Equal(new[] { 0, 25, 25, 2 }, Scene.Goods(profile));
-		Assert.Contains("levelProgress0_1=1", Scene.Saved());
-		Assert.Equal(new[] { "?money=6" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("levelProgress0_1=1", 6, bought);
 	}
 
 	[Fact]
@@ -34,9 +30,7 @@ public class PurchaseTests {
 		Scene.PayFor("UnlockThunder");
 		Assert.True(profile.skillUnlocked[0]);
 		Assert.Equal(new[] { 1, 0, 0, 0, 0 }, Scene.Skills(profile));
-		Assert.Contains("skillUnlocked0=1", Scene.Saved());
-		Assert.Equal(new[] { "?money=4" }, Scene.records);
-		Assert.Equal(new[] { bought, bought }, Scene.Tips());
+		Scene.AssertPaid("skillUnlocked0=1", 4, bought, bought);
 	}
 
 	[Fact]
@@ -45,9 +39,7 @@ public class PurchaseTests {
 		Scene.PayFor("UnlockAllSkill");
 		Assert.Equal(new[] { true, true, true, true, true }, profile.skillUnlocked);
 		Assert.Equal(new[] { 1, 3, 2, 2, 2 }, Scene.Skills(profile));
-		Assert.Contains("skillUnlocked4=1", Scene.Saved());
-		Assert.Equal(new[] { "?money=10" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("skillUnlocked4=1", 10, bought);
 	}
 
 	[Fact]
@@ -55,9 +47,7 @@ public class PurchaseTests {
 		Profile profile = Scene.Build();
 		Scene.PayFor("UnlockRedBull");
 		Assert.Equal(new[] { true, false, false, false, false, false }, profile.chargeTowerUnlocked);
-		Assert.Contains("chargeTowerUnlocked0=1", Scene.Saved());
-		Assert.Equal(new[] { "?money=4" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("chargeTowerUnlocked0=1", 4, bought);
 	}
 
 	[Fact]
@@ -65,9 +55,7 @@ public class PurchaseTests {
 		Profile profile = Scene.Build();
 		Scene.PayFor("BuyDaily");
 		Assert.Equal(new[] { 1000, 100, 100, 8 }, Scene.Goods(profile));
-		Assert.Contains("key=8", Scene.Saved());
-		Assert.Equal(new[] { "?money=15" }, Scene.records);
-		Assert.Equal(new[] { bought, bought }, Scene.Tips());
+		Scene.AssertPaid("key=8", 15, bought, bought);
 	}
 
 	[Fact]
@@ -75,9 +63,7 @@ public class PurchaseTests {
 		Profile profile = Scene.Build();
 		Scene.PayFor("BuySkill");
 		Assert.Equal(new[] { 5, 20, 10, 10, 10 }, Scene.Skills(profile));
-		Assert.Contains("landmine=20", Scene.Saved());
-		Assert.Equal(new[] { "?money=6" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("landmine=20", 6, bought);
 	}
 
 	[Fact]
@@ -85,9 +71,7 @@ public class PurchaseTests {
 		Profile profile = Scene.Build();
 		Scene.PayFor("BuyGoldenRabbitSmall");
 		Assert.Equal(40, profile.goldenRabbit);
-		Assert.Contains("goldenRabbit=40", Scene.Saved());
-		Assert.Equal(new[] { "?money=2" }, Scene.records);
-		Assert.Equal(new[] { bought }, Scene.Tips());
+		Scene.AssertPaid("goldenRabbit=40", 2, bought);
 	}
 
 	[Fact]

@@ -4,6 +4,7 @@ using System.Net;
 using System.Net.Sockets;
 using System.Threading.Tasks;
 using UnityEngine;
+using Xunit;
 
 // 测试场景：与启动（Program.BuildScene）一样搭建，支付记录发到本机的监听端，提示从标准输出读取
 static class Scene {
@@ -51,6 +52,13 @@ static class Scene {
 
 	public static string[] Saved() {
 		return File.Exists("PlayerPrefs.txt") ? File.ReadAllLines("PlayerPrefs.txt") : new string[0];
+	}
+
+	// 存档里有 saved 这一行，支付记录为 money 元，界面提示正是 tips
+	public static void AssertPaid(string saved, int money, params string[] tips) {
+		Assert.Contains(saved, Saved());
+		Assert.Equal(new[] { "?money=" + money }, records);
+		Assert.Equal(tips, Tips());
 	}
 
 	public static int[] Goods(Profile profile) {
